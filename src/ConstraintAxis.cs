@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Axis to which a line constraint is limited.
+/// </summary>
+[Serializable]
+public enum ConstraintAxis {
+	X,
+	Y,
+	Z,
+}

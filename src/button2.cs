@@ -1,0 +1,59 @@
+using UnityEngine;
+
+public class button2 : MonoBehaviour
+{
+    
+    public AudioClip SFXGoal;
+    public string scoreText = "Score : 0";
+    public GUISkin mySkin;
+    
+    public float SFXVolume;
+
+    /// <summary>
+    /// Each object tagged "ball" that enters adds 100 to the shared score.am and plays the goal
+    /// clip at this object's position.
+    /// </summary>
+    public virtual void OnTriggerEnter(Collider other)
+    {
+        Debug.Log("OnTriggerEnter() was called");
+        if (other.tag == "ball")
+        {
+            Debug.Log("Other object is a coin");
+            score.am += 100;
+            scoreText = "Score: " + score.am;
+            Debug.Log("Score is now " + score.am);
+            AudioSource.PlayClipAtPoint(SFXGoal, transform.position, SFXVolume);
+            if (other.tag == "cartagged")
+            {
+                Debug.Log("Other object is a coin");
+                score.am += 100;
+                scoreText = "Score: " + score.am;
+                Debug.Log("Score is now " + score.am);
+            }
+
+        }
+    }
+
+    public virtual void OnGUI()
+    {
+        GUI.skin = mySkin;
+        GUI.Label(new Rect(200, 200, 200, 200), score.am.ToString());
+        if (GUI.Button(new Rect(200, 300, 150, 100), "Next Level"))
+        {
+            print("You clicked the button!");
+            // Loads by scene name, so "level3" must be listed in the build settings.
+            Application.LoadLevel("level3");
+        }
+
+
+    }
+    
+    public virtual void Update()
+    {
+        // Exact match: level2 loads only while score.am equals 10000 at the moment this runs.
+        if (score.am == 10000)
+        {
+            Application.LoadLevel("level2");
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class clamprestrict : MonoBehaviour
+{
+	public virtual void Update()
+	{
+		float z = Input.GetAxis("Horizontal") * Time.deltaTime * 20;
+		transform.Translate(new Vector3(z, 0, 0));
+		// Clamping after moving means x never ends a frame outside -10..10.
+		float num = Mathf.Clamp(transform.position.x, -10, 10);
+		Vector3 vector = transform.position;
+		vector.x = num;
+		transform.position = vector;
+	}
+}

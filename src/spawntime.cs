@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class spawntime : MonoBehaviour {
+	public Transform spawn;
+	public AudioClip SFXGoal;
+	public float SFXVolume;
+	/// <summary>
+	/// Only the Player tag counts: it is moved to spawn, one life is taken from life.q, and the
+	/// clip plays here.
+	/// </summary>
+	public virtual void OnTriggerEnter(Collider other) {
+		if (other.tag == @"Player") {
+			other.transform.position = spawn.position;
+			life.q--;
+			AudioSource.PlayClipAtPoint(SFXGoal, transform.position, SFXVolume);
+		}
+	}
+}
