@@ -11,7 +11,7 @@ public class button2 : MonoBehaviour
 
     /// <summary>
     /// Each object tagged "ball" that enters adds 100 to the shared score.am and plays the goal
-    /// clip at this object's position.
+    /// clip at this object's position; each one tagged "cartagged" adds 100 with no clip.
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
@@ -23,15 +23,14 @@ public class button2 : MonoBehaviour
             scoreText = "Score: " + score.am;
             Debug.Log("Score is now " + score.am);
             AudioSource.PlayClipAtPoint(SFXGoal, transform.position, SFXVolume);
-            if (other.tag == "cartagged")
+        }
+        else if (other.tag == "cartagged")
             {
                 Debug.Log("Other object is a coin");
                 score.am += 100;
                 scoreText = "Score: " + score.am;
                 Debug.Log("Score is now " + score.am);
             }
-
-        }
     }
 
     public virtual void OnGUI()

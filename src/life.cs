@@ -11,7 +11,7 @@ public class life : MonoBehaviour
     public virtual void OnTriggerEnter(Collider other)
     {
         Debug.Log("OnTriggerEnter() was called");
-        if (object.Equals(other.gameObject, "gameframe"))
+        if (other.gameObject.name == "gameframe")
         {
             Debug.Log("Other object is a coin");
             q--;
@@ -19,8 +19,8 @@ public class life : MonoBehaviour
             Debug.Log("Score is now " + typeof(score));
             //Destroy other obj from scene
             Destroy(other.gameObject);
-
-            if (other.tag == "bonus")
+        }
+        else if (other.tag == "bonus")
             {
                 Debug.Log("Other object is a coin");
                 q++;
@@ -29,7 +29,6 @@ public class life : MonoBehaviour
                 //Destroy other obj from scene
                 Destroy(other.gameObject);
             }
-        }
     }
 
     public virtual void OnGUI()
