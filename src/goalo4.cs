@@ -18,7 +18,7 @@ public class goalo4 : MonoBehaviour
         {
             int num = powerbar.randomnum;
 
-            if (object.Equals(num, powerbar.randomnum < 50))
+            if (num < 50)
             {
                 // Each branch makes one keeper's collider a trigger for five seconds and then
                 // turns it back into a solid collider.
@@ -28,7 +28,7 @@ public class goalo4 : MonoBehaviour
             }
             else
             {
-                if (object.Equals(num, powerbar.randomnum > 50))
+                if (num > 50)
                 {
                     gk2.collider.isTrigger = true;
                     yield return new WaitForSeconds(5);
@@ -36,7 +36,7 @@ public class goalo4 : MonoBehaviour
                 }
                 else
                 {
-                    if (object.Equals(num, powerbar.randomnum <= 50))
+                    if (num <= 50)
                     {
                         gk3.collider.isTrigger = true;
                         yield return new WaitForSeconds(5);
@@ -44,7 +44,7 @@ public class goalo4 : MonoBehaviour
                     }
                     else
                     {
-                        if (object.Equals(num, powerbar.randomnum > 85))
+                        if (num > 85)
                         {
                             gk4.collider.isTrigger = true;
                             yield return new WaitForSeconds(5);

@@ -38,6 +38,14 @@ public abstract class SceneTest
         return thing;
     }
 
+    // A prefab far from the scene's play, whose clones the Spy records.
+    protected static GameObject Prefab(string name)
+    {
+        var prefab = Thing(name, new Vector3(0, 1000, 0));
+        Spy.made.Remove(prefab.AddComponent<Spy>().gameObject);
+        return prefab;
+    }
+
     // Throws an object tagged and named `name` through the target and back out of it, by the stand-in's physics.
     protected static GameObject Throw(string name, GameObject target)
     {
