@@ -37,6 +37,7 @@ public class LivesTests : SceneTest
     [Fact]
     public void GameoverCountsDownNinetySeconds()
     {
+        Host.Step(5);
         var clock = new GameObject("clock");
         var text = clock.AddComponent<GUIText>();
         clock.AddComponent<gameover>().countDown = 90;

@@ -52,7 +52,7 @@ namespace UnityEngine
         // Frames of 0.02 s for the given time, or until Quit.
         public static void Run(float seconds)
         {
-            for (int frames = (int)Math.Round(seconds / 0.02f); frames > 0 && !quit; frames--) Step(0.02f);
+            for (int frames = (int)(seconds * 50 + 0.5f); frames > 0 && !quit; frames--) Step(0.02f);
         }
 
         public static void Step(float deltaTime)
