@@ -49,8 +49,8 @@ public class button2 : MonoBehaviour
     
     public virtual void Update()
     {
-        // Exact match: level2 loads only while score.am equals 10000 at the moment this runs.
-        if (score.am == 10000)
+        // level2 loads once score.am reaches 10000, also when a step jumps past it.
+        if (score.am >= 10000)
         {
             Application.LoadLevel("level2");
         }

@@ -3,8 +3,8 @@ using UnityEngine;
 public class followplayer : MonoBehaviour
 {
     public int ENEMY_HEALTH = 30;
-    public int nextFire = 1;
-    private float fireRate;
+    public float nextFire = 1;
+    private float fireRate = 1.5f;
     public Transform enemyBullet;
     public Transform lookAtTarget;
     
@@ -62,8 +62,7 @@ public class followplayer : MonoBehaviour
         {
             if (Time.time >= nextFire)
             {
-                // The int cast drops the fraction: 3.7 + 1.5 = 5.2 becomes 5.
-                nextFire = (int)(Time.time + fireRate);
+                nextFire = Time.time + fireRate;
                 Transform shootEnemy;
                 shootEnemy = (Transform)Instantiate(enemyBullet, transform.position, transform.rotation);
                 shootEnemy.rigidbody.velocity = transform.forward * speed;

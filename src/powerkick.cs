@@ -20,8 +20,8 @@ public class powerkick : MonoBehaviour {
 	
 	
 	public virtual void  Update (){
-		// No guard on choosing, so each release starts another Shoot coroutine.
-		if (Input.GetButtonUp("Jump"))
+		// While choosing is true, releases are ignored until Shoot finishes.
+		if (!choosing && Input.GetButtonUp("Jump"))
 			StartCoroutine(Shoot(thePower));
 		
 		if (!choosing){

@@ -41,11 +41,10 @@ public class scorerre : MonoBehaviour {
 		GUI.Label(new Rect(600f, 30f, 200f, 200f), scoreText.ToString());
 	}
 	/// <summary>
-	/// Loads level 1 only when the score equals exactly 10000; a total that jumps past it by +100
-	/// or +5 steps never triggers the switch.
+	/// Loads level 1 once the score reaches 10000, also when a +100 or +5 step jumps past it.
 	/// </summary>
 	public virtual void Update() {
-		if (score == 10000)
+		if (score >= 10000)
 			Application.LoadLevel(1);
 	}
 }

@@ -76,6 +76,11 @@ public class MovementTests : SceneTest
         enemy.enemyBullet = Prefab("bullet").AddComponent<Rigidbody>().transform;
         enemy.Shoot();
         Assert.Equal(4, Assert.Single(Spy.made).GetComponent<Rigidbody>().velocity.z, 3);
+        enemy.Shoot();
+        Assert.Single(Spy.made);
+        Host.Run(1.6f);
+        enemy.Shoot();
+        Assert.Equal(2, Spy.made.Count);
     }
 
     [Fact]

@@ -52,6 +52,14 @@ public class ScoringTests : SceneTest
         scorerre.score = 10000;
         Host.Step(0.02f);
         Assert.Equal(1, Host.level);
+        Host.level = null;
+        goal = Thing("goal", Vector3.zero, trigger: true);
+        goal.AddComponent<scorerre>();
+        scorerre.score = 9900;
+        Throw("wolf", goal);
+        Throw("ball", goal);
+        Assert.Equal(10005, scorerre.score);
+        Assert.Equal(1, Host.level);
     }
 
     [Fact]
@@ -69,6 +77,11 @@ public class ScoringTests : SceneTest
         Assert.Equal("level3", Host.level);
         new GameObject("goal").AddComponent<button2>();
         score.am = 10000;
+        Host.Step(0.02f);
+        Assert.Equal("level2", Host.level);
+        Host.level = null;
+        new GameObject("goal").AddComponent<button2>();
+        score.am = 10001;
         Host.Step(0.02f);
         Assert.Equal("level2", Host.level);
     }
