@@ -43,6 +43,4 @@ public class newshoot : MonoBehaviour {
 			Destroy(ball.gameObject, secTillProjectileGone);
 		}
 	}
-	
-	public virtual void Main (){}
 }

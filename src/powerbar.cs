@@ -114,6 +114,4 @@ public class powerbar : MonoBehaviour {
     		if (randomnum <= 50)
     		Debug.Log("The GK CONTROLLER IS OPEN + 15");
 	}
-	
-	public virtual void Main (){}
 }

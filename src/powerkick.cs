@@ -43,6 +43,4 @@ public class powerkick : MonoBehaviour {
 		yield return new WaitForSeconds(2);
 		choosing = false;
 	}
-	
-	public virtual void Main (){}
 }

@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class practicebutton : MonoBehaviour{
 	
-	public practicebutton() {}
-	
 	public virtual void OnGUI() { 
 		// Rects are in screen pixels; buttons stack at y 200, 250 and 300, which is not the order
 		// they are declared.
@@ -24,6 +22,4 @@ public class practicebutton : MonoBehaviour{
 			Application.LoadLevel("level3");
 		}
 	}
-	
-	public virtual void Main (){}
 }

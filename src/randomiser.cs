@@ -22,8 +22,4 @@ public class randomiser : MonoBehaviour {
 	if (myNum == 30)
 		goalie.animation.Play("idlejumpn");
 	}
-	
-	
-	
-	public virtual void Main (){}
 }

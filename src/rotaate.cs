@@ -3,8 +3,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class rotaate : MonoBehaviour {
-
-public rotaate() {}
 	
 	public virtual void  Update (){
 		
@@ -21,6 +19,4 @@ public rotaate() {}
 		transform.Rotate(0, -1, 0);
 	
 	}
-	
-	public virtual void Main (){}
 }
