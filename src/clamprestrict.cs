@@ -7,9 +7,8 @@ public class clamprestrict : MonoBehaviour
 		float z = Input.GetAxis("Horizontal") * Time.deltaTime * 20;
 		transform.Translate(new Vector3(z, 0, 0));
 		// Clamping after moving means x never ends a frame outside -10..10.
-		float num = Mathf.Clamp(transform.position.x, -10, 10);
 		Vector3 vector = transform.position;
-		vector.x = num;
+		vector.x = Mathf.Clamp(vector.x, -10, 10);
 		transform.position = vector;
 	}
 }

@@ -23,7 +23,7 @@ public class followplayer : MonoBehaviour
     /// </summary>
     public virtual void Awake()
     {
-        if (!(bool)lookAtTarget)
+        if (!lookAtTarget)
         {
             lookAtTarget = GameObject.FindWithTag("Player").transform;
         }
@@ -49,7 +49,7 @@ public class followplayer : MonoBehaviour
             if (CanAttackTarget())
             {
                 transform.LookAt(lookAtTarget);
-                Quaternion rotation = Quaternion.LookRotation(lookAtTarget.transform.position - transform.position);
+                Quaternion rotation = Quaternion.LookRotation(lookAtTarget.position - transform.position);
                 transform.rotation = Quaternion.Slerp(transform.rotation, rotation, damp);
                 transform.Translate(0, 0, speed * Time.deltaTime);
             } 
@@ -60,13 +60,9 @@ public class followplayer : MonoBehaviour
     {
         if(Time.time >= nextFire)
         {
-            if (Time.time >= nextFire)
-            {
-                nextFire = Time.time + fireRate;
-                Transform shootEnemy;
-                shootEnemy = (Transform)Instantiate(enemyBullet, transform.position, transform.rotation);
-                shootEnemy.rigidbody.velocity = transform.forward * speed;
-            }
+            nextFire = Time.time + fireRate;
+            Transform shootEnemy = (Transform)Instantiate(enemyBullet, transform.position, transform.rotation);
+            shootEnemy.rigidbody.velocity = transform.forward * speed;
         }
         
     }

@@ -7,7 +7,7 @@ public class guibutton : MonoBehaviour
     public virtual void OnGUI()
     {
         // OnGUI runs several times per frame, so this error repeats until a texture is assigned.
-        if (!(bool)btnTexture)
+        if (!btnTexture)
         {
             Debug.LogError("Please assign a texture on the inspector");
         }

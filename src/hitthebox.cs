@@ -7,8 +7,7 @@ public class hitthebox : MonoBehaviour
 
     public virtual void Start()
     {
-        GameObject go;
-        go = (GameObject)Instantiate(thePrefab, transform.position, transform.rotation);
+        Instantiate(thePrefab, transform.position, transform.rotation);
     }
 
     public virtual void OnCollisionEnter(Collision theCollision)

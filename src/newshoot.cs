@@ -25,9 +25,8 @@ public class newshoot : MonoBehaviour {
 		if(Input.GetButtonDown("Fire1")){
 			
 			//create a shot
-			Rigidbody ball;
 			// The projectile prefab must be assigned or Instantiate fails here.
-			ball = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
+			Rigidbody ball = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
 			
 			//play sounds
 			AudioSource.PlayClipAtPoint(SFXGoal, transform.position, SFXVolume);

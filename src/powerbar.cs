@@ -29,13 +29,10 @@ public class powerbar : MonoBehaviour {
 	
 	public virtual void  Start (){
 		//attach crate object
-		GameObject newCrate;
-		var width = 0;
 		var pixelInset = guiTexture.pixelInset;
-		pixelInset.width = width;
+		pixelInset.width = 0;
 		guiTexture.pixelInset = pixelInset;
-		newCrate = (GameObject)Instantiate(crates, new Vector3(535, 0, -46), transform.rotation);
-		currentCrates = newCrate;
+		currentCrates = (GameObject)Instantiate(crates, new Vector3(535, 0, -46), transform.rotation);
 	}
 	
 	public virtual void  Update (){
@@ -60,9 +57,9 @@ public class powerbar : MonoBehaviour {
 			thePower += Time.deltaTime * barSpeed;
 			// Power never exceeds fullWidth, so the bar stops at full width.
 			thePower = Mathf.Clamp(thePower, 0, fullWidth);
-			var pixelInset_1 = guiTexture.pixelInset;
-			pixelInset_1.width = thePower;
-			guiTexture.pixelInset = pixelInset_1;
+			var pixelInset = guiTexture.pixelInset;
+			pixelInset.width = thePower;
+			guiTexture.pixelInset = pixelInset;
 			// Pitch rises with charge, e.g. 30 power gives pitch 1.
 			audio.pitch = thePower / 30;
 		}
@@ -95,16 +92,14 @@ public class powerbar : MonoBehaviour {
 		Application.LoadLevel("finalshot");
 		
 		//reset the power bar
-		var resetWidth = 0;
-		var pixelInset_2 = guiTexture.pixelInset;
-		pixelInset_2.width = resetWidth;
-		guiTexture.pixelInset = pixelInset_2;
+		var pixelInset = guiTexture.pixelInset;
+		pixelInset.width = 0;
+		guiTexture.pixelInset = pixelInset;
 		thePower = 0;
 		
 		//destroy crate and generate 1 new crate outlook
 		Destroy(currentCrates);
-		GameObject someCrates = (GameObject)Instantiate(crates, new Vector3(0, 0, -150), transform.rotation);
-		currentCrates = someCrates;
+		currentCrates = (GameObject)Instantiate(crates, new Vector3(0, 0, -150), transform.rotation);
 		
 		shooting = false;
 	}

@@ -28,9 +28,9 @@ public class powerkick : MonoBehaviour {
 			// PingPong sweeps 0 to 1 and back every two seconds, so the bar swings between 0 and
 			// fullWidth.
 			thePower = Mathf.PingPong(Time.time, 1) * fullWidth;
-			var pixelInset_3 = guiTexture.pixelInset;
-			pixelInset_3.width = thePower;
-			guiTexture.pixelInset = pixelInset_3;
+			var pixelInset = guiTexture.pixelInset;
+			pixelInset.width = thePower;
+			guiTexture.pixelInset = pixelInset;
 			}
 	}
 	

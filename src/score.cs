@@ -40,6 +40,5 @@ public class score : MonoBehaviour {
 		GUI.Label(new Rect(100, 100, 500, 200), am.ToString());
 	}
 	public virtual void Update() {
-		am = am;
 	}
 }

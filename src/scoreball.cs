@@ -21,7 +21,7 @@ public class scoreball : MonoBehaviour {
 			Debug.Log(@"score" + score.am);
 			score.am += 100;
 			scoreText = @"Score: " + score.am;
-			UnityEngine.Object.Destroy(this.gameObject.gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 			hits++;
 			Debug.Log(@"hits " + hits);
 		}

@@ -38,7 +38,7 @@ public class scorerre : MonoBehaviour {
 	}
 	public virtual void OnGUI() {
 		GUI.skin = mySkin;
-		GUI.Label(new Rect(600f, 30f, 200f, 200f), scoreText.ToString());
+		GUI.Label(new Rect(600f, 30f, 200f, 200f), scoreText);
 	}
 	/// <summary>
 	/// Loads level 1 once the score reaches 10000, also when a +100 or +5 step jumps past it.
