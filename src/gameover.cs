@@ -17,9 +17,9 @@ public class gameover : MonoBehaviour
 
     public virtual void Update()
     {
-        float num = Time.time - startTime;
+        float elapsed = Time.time - startTime;
         // Truncates toward zero: countDown 90 after 30.4 s gives (int)59.6 = 59.
-        restSeconds = (int)(countDown - num);
+        restSeconds = (int)(countDown - elapsed);
 
         if (restSeconds == 60)
         {

@@ -12,13 +12,13 @@ public class goalo4 : MonoBehaviour
     /// Unity runs an IEnumerator OnTriggerEnter as a coroutine, so each wait pauses only this
     /// handler and each ball entry starts its own run.
     /// </summary>
-    public virtual IEnumerator OnTriggerEnter(Collider gameObject)
+    public virtual IEnumerator OnTriggerEnter(Collider other)
     {
-        if (gameObject.tag == "ball")
+        if (other.tag == "ball")
         {
-            int num = powerbar.randomnum;
+            int roll = powerbar.randomnum;
 
-            if (num < 50)
+            if (roll < 50)
             {
                 // Each branch makes one keeper's collider a trigger for five seconds and then
                 // turns it back into a solid collider.
@@ -28,7 +28,7 @@ public class goalo4 : MonoBehaviour
             }
             else
             {
-                if (num > 50)
+                if (roll > 50)
                 {
                     gk2.collider.isTrigger = true;
                     yield return new WaitForSeconds(5);
@@ -36,7 +36,7 @@ public class goalo4 : MonoBehaviour
                 }
                 else
                 {
-                    if (num <= 50)
+                    if (roll <= 50)
                     {
                         gk3.collider.isTrigger = true;
                         yield return new WaitForSeconds(5);
@@ -44,7 +44,7 @@ public class goalo4 : MonoBehaviour
                     }
                     else
                     {
-                        if (num > 85)
+                        if (roll > 85)
                         {
                             gk4.collider.isTrigger = true;
                             yield return new WaitForSeconds(5);

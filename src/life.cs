@@ -4,7 +4,7 @@ public class life : MonoBehaviour
 {
     public GUISkin mySkin;
     [System.NonSerialized]
-    public static int q = 5;
+    public static int lives = 5;
     [System.NonSerialized]
     public static string lifeText = "life : 0";
 
@@ -14,8 +14,8 @@ public class life : MonoBehaviour
         if (other.gameObject.name == "gameframe")
         {
             Debug.Log("Other object is a coin");
-            q--;
-            lifeText = "life: " + q;
+            lives--;
+            lifeText = "life: " + lives;
             Debug.Log("Score is now " + typeof(score));
             //Destroy other obj from scene
             Destroy(other.gameObject);
@@ -23,9 +23,9 @@ public class life : MonoBehaviour
         else if (other.tag == "bonus")
             {
                 Debug.Log("Other object is a coin");
-                q++;
-                lifeText = "life: " + q;
-                Debug.Log("life " + q);
+                lives++;
+                lifeText = "life: " + lives;
+                Debug.Log("life " + lives);
                 //Destroy other obj from scene
                 Destroy(other.gameObject);
             }
@@ -34,14 +34,14 @@ public class life : MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.skin = mySkin;
-        GUI.Label(new Rect(750, 11, 200, 200), q.ToString());
+        GUI.Label(new Rect(750, 11, 200, 200), lives.ToString());
     }
 
     public virtual void Update()
     {
-        // Checked every frame, and any count at or below zero loads gameover; q keeps its value
+        // Checked every frame, and any count at or below zero loads gameover; lives keeps its value
         // after the load because it is static.
-        if (q <= 0)
+        if (lives <= 0)
         {
             Application.LoadLevel("gameover");
         }

@@ -16,19 +16,19 @@ public class score : MonoBehaviour {
 	/// Counts points when a tagged collider enters this trigger and destroys the touched object;
 	/// other tags leave the score unchanged.
 	/// </summary>
-	public virtual void OnTriggerEnter(Collider gameObject) {
-		if (gameObject.tag == @"ball") {
+	public virtual void OnTriggerEnter(Collider other) {
+		if (other.tag == @"ball") {
 			am++;
 			scoreText = @"Heads: " + am;
-			UnityEngine.Object.Destroy(gameObject.gameObject);
-		} else if (gameObject.tag == @"enemy") {
+			UnityEngine.Object.Destroy(other.gameObject);
+		} else if (other.tag == @"enemy") {
 			am += 100;
 			scoreText = @"Score: " + am;
-			UnityEngine.Object.Destroy(gameObject.gameObject);
-		} else if (gameObject.tag == @"block") {
+			UnityEngine.Object.Destroy(other.gameObject);
+		} else if (other.tag == @"block") {
 			am += 200;
 			scoreText = @"Score: " + am;
-			UnityEngine.Object.Destroy(gameObject.gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 		}
 	}
 	/// <summary>

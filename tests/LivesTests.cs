@@ -9,11 +9,11 @@ public class LivesTests : SceneTest
         var frame = Thing("frame", Vector3.zero, trigger: true);
         frame.AddComponent<life>();
         Assert.False(Throw("gameframe", frame));
-        Assert.Equal(4, life.q);
+        Assert.Equal(4, life.lives);
         Assert.False(Throw("bonus", frame));
-        Assert.Equal(5, life.q);
+        Assert.Equal(5, life.lives);
         Assert.Equal(new[] { "5" }, Host.gui);
-        life.q = 0;
+        life.lives = 0;
         Host.Step(0.02f);
         Assert.Equal("gameover", Host.level);
     }
@@ -28,9 +28,9 @@ public class LivesTests : SceneTest
         respawn.spawn = spawn.transform;
         respawn.SFXGoal = new AudioClip { name = "fall" };
         Assert.Equal(0, Throw("crate", pit).transform.position.x);
-        Assert.Equal(5, life.q);
+        Assert.Equal(5, life.lives);
         Assert.Equal(100, Throw("Player", pit).transform.position.x);
-        Assert.Equal(4, life.q);
+        Assert.Equal(4, life.lives);
         Assert.Contains("Played clip fall", Host.log);
     }
 

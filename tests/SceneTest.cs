@@ -22,7 +22,7 @@ public abstract class SceneTest
         score.am = 0;
         scorerre.score = 0;
         scoreball.hits = 0;
-        life.q = 5;
+        life.lives = 5;
         goalscore.points = 0;
         newshoot.randomnum = 0;
         powerbar.randomnum = 0;
